@@ -39,9 +39,12 @@ namespace TelopNewsReader2
         ///--------------------------------------------------------------
         public FormMain(Setting _setting, List<RssInfo> _allRssList)
         {
+            // SizeChanged can fire inside InitializeComponent (when the form is auto-scaled), and
+            // its handler reads the setting, so the setting is stored first.
+            setting = _setting;
+
             InitializeComponent();
 
-            setting = _setting;
             allRssList = _allRssList;
 
             ChangeMini();
