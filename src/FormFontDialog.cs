@@ -289,7 +289,7 @@ namespace TelopNewsReader2
             }
             // Returns early on empty text, so an empty box is never focused.
             textBox.Focus();
-            SendKeys.Send("^{A}");
+            SendKeys.Send("^a");
             //カーソルを末尾へ持っていく
             textBox.SelectionStart = textBox.Text.Length;
         }

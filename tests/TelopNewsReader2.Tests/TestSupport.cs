@@ -141,7 +141,19 @@ namespace TelopNewsReader2.Tests
                     }
                     if (form != null)
                     {
-                        form.BeginInvoke(new Action(() => act(form)));
+                        Action run = null;
+                        run = () =>
+                        {
+                            // Mono pumps messages while it waits for a new window to map, before a
+                            // modal dialog's own loop starts: wait for that loop.
+                            if ((bool)typeof(Form).GetField("waiting_showwindow", Any).GetValue(form))
+                            {
+                                form.BeginInvoke(run);
+                                return;
+                            }
+                            act(form);
+                        };
+                        form.BeginInvoke(run);
                         return;
                     }
                     Thread.Sleep(50);
