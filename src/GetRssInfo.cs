@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 
@@ -52,6 +53,8 @@ namespace TelopNewsReader2
                 if (!callerShowsErr)
                 {
                     ("RSS取得に失敗しました。設定を確認してください。\r\n" + ErrMsg).MsgBoxErr();
+                    //スレッドプール上でメッセージを出すと同期コンテキストが残り、このスレッドで後に待つ処理が戻れなくなるので外す
+                    SynchronizationContext.SetSynchronizationContext(null);
                 }
                 return new List<RssInfo>();
             }

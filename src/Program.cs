@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace TelopNewsReader2
@@ -15,6 +16,9 @@ namespace TelopNewsReader2
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            //非同期処理の戻り先をこのスレッドにする（取得失敗のメッセージでワーカースレッドに画面部品が先に作られても、戻り先が変わらないように）
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 
             Setting setting = Tool.ReadSetting();
             List<RssInfo> allRssList = ReadAllRss(setting);

@@ -15,13 +15,22 @@ namespace TelopNewsReader2.Tests
         [Fact]
         public void Start_OpensTickerWithItemsOfShownSitesInListOrder()
         {
-            SaveSites(Site(1, "RDF", "rss1.xml"), Site(0, "RSS2", "rss2.xml"), Site(2, "Hidden", "rss2.xml?hidden", showTarget: false));
+            SaveSites(Site(1, "RDF", "rss1.xml"), Site(0, "RSS2", "rss2.xml"), Site(2, "Hidden", "rss2.xml?hidden", showTarget: false), Site(3, "Broken", "missing.xml"));
+            var messages = new List<string>();
+            Ui.WhenMessage(messages);
             List<string> titles = null;
             string shown = null;
             Ui.WhenShown<FormMain>(form =>
             {
                 titles = form.allRssList.Select(x => x.Title).ToList();
                 shown = form.LabelTitle.Text;
+                // A refetch after the start's error message still reads the feeds.
+                Ui.WhenMessage(messages);
+                Advance(form);
+                Advance(form);
+                Advance(form);
+                Advance(form);
+                Ui.PumpUntil(() => messages.Count == 2 && form.LabelTitle.Text == "First headline");
                 form.Close();
             });
 
@@ -29,7 +38,8 @@ namespace TelopNewsReader2.Tests
 
             Assert.Equal(new[] { "First headline", "Second headline", "RDF headline", "新しいニュースを取得中です..." }, titles);
             Assert.Equal("First headline", shown);
-            Assert.Equal(1, Server.HitCount("rss2.xml"));
+            Assert.Contains("Broken（", messages[0]);
+            Assert.Equal(2, Server.HitCount("rss2.xml"));
         }
 
         [Fact]
