@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 
@@ -70,7 +71,7 @@ namespace TelopNewsReader2
 
         public static bool IsInternetConnected()
         {
-            return NetworkInterface.GetIsNetworkAvailable();
+            return NetworkInterface.GetAllNetworkInterfaces().Any(x => x.OperationalStatus == OperationalStatus.Up && x.NetworkInterfaceType != NetworkInterfaceType.Loopback);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -56,6 +57,41 @@ namespace TelopNewsReader2.Tests
             Advance(form);
             Ui.PumpUntil(() => form.LabelTitle.Text == "ニュースを取得できませんでした");
             Assert.Equal(0, Server.HitCount("missing.xml"));
+        }
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int unshare(int flags);
+
+        [DllImport("libc", SetLastError = true)]
+        private static extern int setns(IntPtr fd, int nstype);
+
+        [Fact]
+        public void NoNetwork_RefetchSaysSoInsteadOfReadingTheFeeds()
+        {
+            FormMain form = StartTicker(SaveSites(Site(0, "RSS2", "rss2.xml")));
+            var messages = new List<string>();
+            Ui.WhenMessage(messages);
+
+            // The ticker's thread moves to a network namespace of its own, which holds only a
+            // loopback interface that is down (as root), and back afterwards.
+            using (var network = File.OpenRead("/proc/thread-self/ns/net"))
+            {
+                Assert.Equal(0, unshare(0x40000000));
+                try
+                {
+                    Advance(form);
+                    Advance(form);
+                    Advance(form);
+                    Ui.PumpUntil(() => messages.Count == 1 && form.LabelTitle.Text == "ニュースを取得できませんでした");
+                }
+                finally
+                {
+                    Assert.Equal(0, setns(network.SafeFileHandle.DangerousGetHandle(), 0x40000000));
+                }
+            }
+
+            Assert.Equal("インターネットに接続されていません。接続してからこのアプリをご利用ください。", messages[0]);
+            Assert.Equal(1, Server.HitCount("rss2.xml"));
         }
 
         [Fact]
