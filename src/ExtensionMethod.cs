@@ -32,7 +32,7 @@ namespace TelopNewsReader2
                 try
                 {
                     frm.TopMost = true;
-                    return MessageBox.Show(msg, title, button, icon);
+                    return MessageBox.Show(frm, msg, title, button, icon);
                 }
                 finally
                 {

@@ -155,6 +155,7 @@ namespace TelopNewsReader2
                     // Serif entry is dropped by the same test.
                     if (createFont.Name == "Microsoft Sans Serif")
                     {
+                        createFont.Dispose();
                         continue;
                     }
 
@@ -278,6 +279,7 @@ namespace TelopNewsReader2
             Brush b = (e.State & DrawItemState.Selected) == DrawItemState.Selected ? Brushes.White : Brushes.Black;
 
             e.Graphics.DrawString(font.Name, font, b, e.Bounds, f);
+            f.Dispose();
             e.DrawFocusRectangle();
         }
 
@@ -629,6 +631,7 @@ namespace TelopNewsReader2
 
         private void CheckBoxStrikeout_CheckedChanged(object sender, EventArgs e)
         {
+            Font oldFont = this.LabelSample.Font;
             if (((CheckBox)sender).Checked)
             {
                 // These toggles change the preview font directly. ShowSample rebuilds the font
@@ -641,10 +644,12 @@ namespace TelopNewsReader2
                 this.LabelSample.Font = new Font(this.LabelSample.Font,
                                                  this.LabelSample.Font.Style & ~FontStyle.Strikeout);
             }
+            oldFont.Dispose();
         }
 
         private void CheckBoxUnderline_CheckedChanged(object sender, EventArgs e)
         {
+            Font oldFont = this.LabelSample.Font;
             if (((CheckBox)sender).Checked)
             {
                 this.LabelSample.Font = new Font(this.LabelSample.Font,
@@ -655,6 +660,7 @@ namespace TelopNewsReader2
                 this.LabelSample.Font = new Font(this.LabelSample.Font,
                                                  this.LabelSample.Font.Style & ~FontStyle.Underline);
             }
+            oldFont.Dispose();
         }
 
         private void ComboBoxColor_DrawItem(object sender, DrawItemEventArgs e)
@@ -678,12 +684,15 @@ namespace TelopNewsReader2
                 SHOW_LINE_COUNT + 1
             );
             //色の表示箇所　塗りつぶし
-            e.Graphics.FillRectangle(new SolidBrush(colorList[text]),
-                e.Bounds.X + 3,
-                e.Bounds.Y + 2,
-                SHOW_LINE_COUNT * 3 - 1,
-                SHOW_LINE_COUNT
-            );
+            using (var fillBrush = new SolidBrush(colorList[text]))
+            {
+                e.Graphics.FillRectangle(fillBrush,
+                    e.Bounds.X + 3,
+                    e.Bounds.Y + 2,
+                    SHOW_LINE_COUNT * 3 - 1,
+                    SHOW_LINE_COUNT
+                );
+            }
 
             Brush brush = (e.State & DrawItemState.Selected) == DrawItemState.Selected ? Brushes.White : Brushes.Black;
             //フォントを描画する
@@ -745,7 +754,9 @@ namespace TelopNewsReader2
             //フォント
             Font font = new Font(TextBoxFontName.Text, fontSize, style, GraphicsUnit.Point, ((byte)(0)));
 
+            Font oldFont = this.LabelSample.Font;
             this.LabelSample.Font = font;
+            oldFont.Dispose();
             this.LabelSample.Show();
         }
 

@@ -91,8 +91,8 @@ namespace TelopNewsReader2
 
             GetDataNothing();
 
-            // GetDataNothing has already put at least one item in the list, so ReadSetting(false)
-            // has something to show before the first timer tick.
+            // After GetDataNothing the list holds at least one item, so ReadSetting(false) has
+            // something to show before the first timer tick.
             await ReadSetting(false);
             TimerNews.Enabled = true;
         }
@@ -122,9 +122,8 @@ namespace TelopNewsReader2
                     {
                         //すべて表示し終わったので、新しいデータ取得
                         this.TimerNews.Enabled = false;
-                        // The "fetching" placeholder is appended to allRssList, so the list is
-                        // never empty while GetAllRss awaits and clicks or redraws still have an
-                        // item at index 0.
+                        // The "fetching" placeholder is only shown, not added to allRssList, so it
+                        // is never scrolled or spoken as an item.
                         WaitReadComplete();
                         await GetAllRss();
                         if(this.allRssList.Count != 0)
@@ -265,10 +264,6 @@ namespace TelopNewsReader2
             SetText(LabelTitle, PictureBoxTitle, "新しいニュースを取得中です...");
             SetText(LabelDescription, PictureBoxDescription, "取得完了までしばらくお待ちください");
 
-            // Adding the placeholder lets ShowNewsSite and ShowRssInfo index the list safely
-            // during the fetch. GetAllRss clears it again before adding real items.
-            allRssList.Add(new RssInfo { Title = LabelTitle.Text, Description = LabelDescription.Text });
-
             LabelDescription.Location = new Point(0, LabelDescription.Location.Y);
 
             SetLEDPictureBoxSize();
@@ -284,7 +279,7 @@ namespace TelopNewsReader2
         private void GetDataNothing()
         {
             // Called after each fetch. A non-empty list means at least one feed returned items; in
-            // that case only the placeholder is appended.
+            // that case the list is left as it is.
             if(this.allRssList.Count > 0)
             {
                 //何かニュースを取得しているので処理中止
@@ -409,8 +404,12 @@ namespace TelopNewsReader2
                 this.TimerNews.Enabled = true;
                 return;
             }
-            catch
+            catch (Exception ex)
             {
+                "設定画面でエラーが発生しました".MsgBoxErr(ex);
+                this.SpeeachOnOff();
+                this.ChangeTopMost();
+                this.TimerNews.Enabled = true;
                 return;
             }
             finally
@@ -521,9 +520,11 @@ namespace TelopNewsReader2
                     var watch = Stopwatch.StartNew();
                     
                     allErrMsg = "";
+                    var fetchedList = new List<RssInfo>();
                     // The feeds are read off the UI thread in ascending Index order, only those
-                    // marked ShowTarget. allRssList and allErrMsg are written from that thread, so
-                    // nothing may read them until the await completes.
+                    // marked ShowTarget, into this fetch's own list. allRssList is replaced with it
+                    // on the UI thread once the await completes, so another fetch started meanwhile
+                    // never shares a list with this one.
                     await Task.Run(async () =>
                     {
                         //RSSを読み込んで、メインのリストへ格納する
@@ -531,7 +532,7 @@ namespace TelopNewsReader2
                         {
                             List < RssInfo > rssList = await GetRssInfo.ReadRSS(x, true);
 
-                            allRssList.AddRange(rssList);
+                            fetchedList.AddRange(rssList);
 
                             // GetRssInfo.ErrMsg is read right after each ReadRSS call, so each
                             // failing site's message is collected before the next site's read
@@ -543,6 +544,7 @@ namespace TelopNewsReader2
                         }
                         return;
                     });
+                    this.allRssList = fetchedList;
 
                     Console.WriteLine("ReadRSS完了");
                     var ts = watch.Elapsed;

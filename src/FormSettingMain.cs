@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
@@ -56,8 +57,8 @@ namespace TelopNewsReader2
                 this.CheckBoxMini.Checked = this.setting.Mini;
                 // With a DropDownList, setting Text to a value that is not one of the items leaves
                 // the selection empty, so a stored speed outside 0.5, 1, 2, 3 falls back to 1
-                // below.
-                this.ComboBoxMoveSpeed.Text = this.setting.MoveSpeed.ToString();
+                // below. The items are written with a dot whatever the culture.
+                this.ComboBoxMoveSpeed.Text = this.setting.MoveSpeed.ToString(CultureInfo.InvariantCulture);
                 if (this.ComboBoxMoveSpeed.Text == "")
                 {
                     this.ComboBoxMoveSpeed.Text = "1";
@@ -72,6 +73,7 @@ namespace TelopNewsReader2
             catch (Exception ex)
             {
                 (this.Text + "のフォームロード時にエラーが発生しました").MsgBoxErr(ex);
+                this.Close();
             }
         }
 
@@ -130,7 +132,8 @@ namespace TelopNewsReader2
         /// <param name="e">イベントオブジェクト</param>
         private void DataGridViewSite_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (this.DataGridViewSite.SelectedCells.Count > 0)
+            // Only the 編集 button of a row opens the dialog, not the site name or a header.
+            if (e.RowIndex >= 0 && e.ColumnIndex == this.Col編集.Index && this.DataGridViewSite.SelectedCells.Count > 0)
             {
                 int li_Index = this.DataGridViewSite.SelectedCells[0].RowIndex;
 
@@ -279,11 +282,13 @@ namespace TelopNewsReader2
         /// <param name="e">イベントオブジェクト</param>
         private void ButtonFontTitle_Click(object sender, EventArgs e)
         {
-            FormFontDialog form = this.CreateFontDialog(this.setting.FontTitle);
-            // Any result other than Cancel is taken as accepting the chosen font and colour.
-            if (form.ShowDialog() != DialogResult.Cancel)
+            using (FormFontDialog form = this.CreateFontDialog(this.setting.FontTitle))
             {
-                this.setting.FontTitle = Tool.CreateFontSetting(form.SelectFont, form.SelectColor);
+                // Any result other than Cancel is taken as accepting the chosen font and colour.
+                if (form.ShowDialog() != DialogResult.Cancel)
+                {
+                    this.setting.FontTitle = Tool.CreateFontSetting(form.SelectFont, form.SelectColor);
+                }
             }
         }
 
@@ -294,10 +299,12 @@ namespace TelopNewsReader2
         /// <param name="e">イベントオブジェクト</param>
         private void ButtonDescriptionFont_Click(object sender, EventArgs e)
         {
-            FormFontDialog form = this.CreateFontDialog(this.setting.FontDescription);
-            if (form.ShowDialog() != DialogResult.Cancel)
+            using (FormFontDialog form = this.CreateFontDialog(this.setting.FontDescription))
             {
-                this.setting.FontDescription = Tool.CreateFontSetting(form.SelectFont, form.SelectColor);
+                if (form.ShowDialog() != DialogResult.Cancel)
+                {
+                    this.setting.FontDescription = Tool.CreateFontSetting(form.SelectFont, form.SelectColor);
+                }
             }
         }
 
@@ -337,14 +344,15 @@ namespace TelopNewsReader2
                 this.setting.Speech = this.CheckBoxSpeech.Checked;
                 this.setting.TopMost = this.CheckBoxTopMost.Checked;
                 // The speed combo box is a drop-down list whose items all parse as decimals;
-                // parsing follows the current culture.
-                this.setting.MoveSpeed = decimal.Parse(this.ComboBoxMoveSpeed.Text);
+                // they are written with a dot, so they are parsed with the invariant culture.
+                this.setting.MoveSpeed = decimal.Parse(this.ComboBoxMoveSpeed.Text, CultureInfo.InvariantCulture);
                 this.setting.Mini = this.CheckBoxMini.Checked;
 
                 Tool.WriteSetting(this.setting);
 
-                // ButtonOK also has DialogResult OK set in the designer, so the form closes with
-                // OK even if saving fails and the catch below runs.
+                // ButtonOK has no DialogResult of its own in the designer, so the form closes with
+                // OK only here, once saving succeeded; when it fails the catch below runs and the
+                // dialog stays open.
                 this.DialogResult = DialogResult.OK;
             }
             catch (Exception ex)
@@ -414,7 +422,7 @@ namespace TelopNewsReader2
             // 
             // ButtonOK
             // 
-            this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.ButtonOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.ButtonOK.Location = new System.Drawing.Point(290, 302);
             this.ButtonOK.Name = "ButtonOK";
             this.ButtonOK.Size = new System.Drawing.Size(107, 23);

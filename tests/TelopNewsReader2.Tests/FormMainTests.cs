@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
@@ -21,12 +22,28 @@ namespace TelopNewsReader2.Tests
             Assert.False(form.LabelTitle.Visible);
             Assert.Equal("Second headline", form.LabelDescription.Text);
 
+            // The "fetching" placeholder is shown while the feed is read again, and is not an item.
             Advance(form);
             Assert.Equal("新しいニュースを取得中です...", form.LabelTitle.Text);
-
-            Advance(form);
             Ui.PumpUntil(() => Server.HitCount("rss2.xml") == 2 && form.LabelTitle.Text == "First headline");
             Assert.True(form.LabelTitle.Visible);
+            Assert.Equal(new[] { "First headline", "Second headline" }, form.allRssList.Select(x => x.Title));
+        }
+
+        [Fact]
+        public void SettingsSavedDuringARefetch_LeaveEachItemOnce()
+        {
+            FormMain form = StartTicker(SaveSites(Site(0, "RSS2", "rss2.xml")));
+            Server.DelayMs = 1000;
+            Ui.WhenShown<FormSettingMain>(dialog => Ui.Get<Button>(dialog, "ButtonOK").PerformClick());
+
+            Advance(form);
+            Advance(form);
+            Ui.Click(form, "ButtonSetting_Click");
+            Ui.PumpUntil(() => Server.HitCount("rss2.xml") == 3);
+            Ui.PumpUntil(() => false, 2500, ignoreTimeout: true);
+
+            Assert.Equal(new[] { "First headline", "Second headline" }, form.allRssList.Select(x => x.Title));
         }
 
         [Fact]
@@ -36,9 +53,9 @@ namespace TelopNewsReader2.Tests
             form.setting.RssSiteSetting.Add(Site(1, "Broken", "missing.xml"));
             form.setting.RssSiteSetting.Add(Site(2, "NotXml", "notxml.txt"));
             var messages = new List<string>();
-            Ui.WhenMessage(messages);
+            var ownerOnTop = new List<bool>();
+            Ui.WhenMessage(messages, ownerOnTop: ownerOnTop);
 
-            Advance(form);
             Advance(form);
             Ui.PumpUntil(() => messages.Count == 1 && form.LabelTitle.Text == "RDF headline");
 
@@ -46,6 +63,8 @@ namespace TelopNewsReader2.Tests
             Assert.Contains("Broken（" + Server.Url("missing.xml") + "）", messages[0]);
             Assert.Contains("NotXml（" + Server.Url("notxml.txt") + "）", messages[0]);
             Assert.DoesNotContain("RDF", messages[0]);
+            // The box is owned by a top-most form, so it is not hidden behind other windows.
+            Assert.Equal(new[] { true }, ownerOnTop);
         }
 
         [Fact]
@@ -57,6 +76,7 @@ namespace TelopNewsReader2.Tests
             Advance(form);
             Ui.PumpUntil(() => form.LabelTitle.Text == "ニュースを取得できませんでした");
             Assert.Equal(0, Server.HitCount("missing.xml"));
+            Assert.Single(form.allRssList);
         }
 
         [DllImport("libc", SetLastError = true)]
@@ -79,7 +99,6 @@ namespace TelopNewsReader2.Tests
                 Assert.Equal(0, unshare(0x40000000));
                 try
                 {
-                    Advance(form);
                     Advance(form);
                     Advance(form);
                     Ui.PumpUntil(() => messages.Count == 1 && form.LabelTitle.Text == "ニュースを取得できませんでした");
@@ -108,7 +127,8 @@ namespace TelopNewsReader2.Tests
             Assert.EndsWith("speak [Stand-in English] RDF headline\nSpeechSynthesizer: speak [Stand-in English] RDF story\n", Speech.ToString().Replace("\r", ""));
 
             Advance(form);
-            Assert.Contains("speak [Stand-in Japanese] 新しいニュースを取得中です...", Speech.ToString());
+            Ui.PumpUntil(() => Server.HitCount("rss1.xml") == 2 && form.LabelTitle.Text == "First headline");
+            Assert.DoesNotContain("新しいニュースを取得中です", Speech.ToString());
         }
 
         [Fact]

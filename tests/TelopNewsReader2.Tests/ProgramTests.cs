@@ -29,14 +29,13 @@ namespace TelopNewsReader2.Tests
                 Advance(form);
                 Advance(form);
                 Advance(form);
-                Advance(form);
                 Ui.PumpUntil(() => messages.Count == 2 && form.LabelTitle.Text == "First headline");
                 form.Close();
             });
 
             RunMain();
 
-            Assert.Equal(new[] { "First headline", "Second headline", "RDF headline", "新しいニュースを取得中です..." }, titles);
+            Assert.Equal(new[] { "First headline", "Second headline", "RDF headline" }, titles);
             Assert.Equal("First headline", shown);
             Assert.Contains("Broken（", messages[0]);
             Assert.Equal(2, Server.HitCount("rss2.xml"));

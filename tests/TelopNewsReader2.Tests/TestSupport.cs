@@ -170,13 +170,18 @@ namespace TelopNewsReader2.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with result and adds its text to messages.
+        /// Answers the next message box with result and adds its text to messages (and to
+        /// ownerOnTop whether a top-most form owns it).
         /// </summary>
-        public static void WhenMessage(List<string> messages, DialogResult result = DialogResult.OK)
+        public static void WhenMessage(List<string> messages, DialogResult result = DialogResult.OK, List<bool> ownerOnTop = null)
         {
             WhenShown<Form>(box =>
             {
                 messages.Add(Get<string>(box, "msgbox_text"));
+                if (ownerOnTop != null)
+                {
+                    ownerOnTop.Add(box.Owner != null && box.Owner.TopMost);
+                }
                 box.DialogResult = result;
             }, x => x.GetType().Name == "MessageBoxForm");
         }
@@ -190,6 +195,11 @@ namespace TelopNewsReader2.Tests
         private readonly HttpListener listener = new HttpListener();
         private readonly string prefix;
         private readonly Dictionary<string, int> Hits = new Dictionary<string, int>();
+
+        /// <summary>
+        /// How long each answer waits (requests are answered one at a time).
+        /// </summary>
+        public int DelayMs;
 
         public FeedServer()
         {
@@ -226,6 +236,7 @@ namespace TelopNewsReader2.Tests
                 {
                     Hits[name] = Hits.ContainsKey(name) ? Hits[name] + 1 : 1;
                 }
+                Thread.Sleep(DelayMs);
                 if (name != "" && File.Exists(path))
                 {
                     byte[] data = File.ReadAllBytes(path);
