@@ -126,10 +126,6 @@ namespace TelopNewsReader2
                         // is never scrolled or spoken as an item.
                         WaitReadComplete();
                         await GetAllRss();
-                        if(this.allRssList.Count != 0)
-                        {
-                            this.TimerNews.Enabled = true;
-                        }
                         this.TimerNews.Enabled = true;
                     }
                     moveLabel.Left = this.Width;
@@ -146,7 +142,6 @@ namespace TelopNewsReader2
         {
             //表示位置初期化
             LabelDescription.Left = this.Width;
-            int lastHeight = this.lastHeight;
 
 
             if (this.setting.Mini)
@@ -171,7 +166,7 @@ namespace TelopNewsReader2
                 // When there is no description the single line is centred vertically. lastHeight
                 // is the last non-minimized form height, so centring still works while the form is
                 // minimized; the caption height is subtracted as well.
-                LabelDescription.Location = new Point(this.Width, lastHeight / 2 - LabelDescription.Height / 2 - SystemInformation.CaptionHeight);
+                LabelDescription.Location = new Point(this.Width, this.lastHeight / 2 - LabelDescription.Height / 2 - SystemInformation.CaptionHeight);
             }
             else
             {
