@@ -165,7 +165,6 @@ namespace TelopNewsReader2
                 }
                 catch
                 {
-                    ;
                 }
             }
             this.ListBoxFontName.EndUpdate();

@@ -397,7 +397,6 @@ namespace TelopNewsReader2
 
                 //停止していた読み上げを再起動する
                 this.TimerNews.Enabled = true;
-                return;
             }
             catch (Exception ex)
             {
@@ -405,7 +404,6 @@ namespace TelopNewsReader2
                 this.SpeeachOnOff();
                 this.ChangeTopMost();
                 this.TimerNews.Enabled = true;
-                return;
             }
             finally
             {
@@ -471,12 +469,9 @@ namespace TelopNewsReader2
                     this.ShowRssInfo();
                     this.SpeeachOnOff();
                 }
-
-                return;
             }
             catch 
             {
-                return;
             }
             finally
             {
@@ -525,7 +520,7 @@ namespace TelopNewsReader2
                         //RSSを読み込んで、メインのリストへ格納する
                         foreach (var x in this.setting.RssSiteSetting.Where(x => x.ShowTarget).OrderBy(x => x.Index))
                         {
-                            List < RssInfo > rssList = await GetRssInfo.ReadRSS(x, true);
+                            List<RssInfo> rssList = await GetRssInfo.ReadRSS(x, true);
 
                             fetchedList.AddRange(rssList);
 
@@ -537,7 +532,6 @@ namespace TelopNewsReader2
                                 allErrMsg += "\r\n" + GetRssInfo.ErrMsg;
                             }
                         }
-                        return;
                     });
                     this.allRssList = fetchedList;
 
@@ -559,13 +553,10 @@ namespace TelopNewsReader2
 
                 //0件追われば失敗とみなして表示器方変える
                 GetDataNothing();
-
-                return;
             }
             catch(Exception ex)
             {
                 "RSS取得中にエラーが発生しました".MsgBoxErr(ex);
-                return;
             }
             finally
             {
